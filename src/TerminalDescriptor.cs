@@ -29,10 +29,8 @@ namespace Agilent.B1500.Instrumentation.Models.Generic.Primitives.ServiceInterfa
         public TerminalDescriptor(int number, string name, string description)
         {
             this.number = (number < 0) ? 0 : number;
-            // The constructor trims the name but leaves the description as given, unlike the
-            // Description setter, which trims.
             this.name = (name == null) ? string.Empty : name.Trim();
-            this.description = (description == null) ? string.Empty : description;
+            this.description = (description == null) ? string.Empty : description.Trim();
         }
 
         private TerminalDescriptor(TerminalDescriptor x)
@@ -99,9 +97,8 @@ namespace Agilent.B1500.Instrumentation.Models.Generic.Primitives.ServiceInterfa
 
         public override int GetHashCode()
         {
-            // The hash uses the name while Equals uses the number, so equal terminals can hash
-            // differently in a hash table.
-            return name.GetHashCode();
+            // The hash uses the number, as Equals does, so equal terminals hash alike.
+            return number.GetHashCode();
         }
 
         public override string ToString()

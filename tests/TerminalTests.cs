@@ -1,4 +1,5 @@
 using System;
+using System.Collections;
 using Agilent.B1500.Instrumentation.Models.Generic.Primitives.ServiceInterface;
 using Xunit;
 
@@ -32,6 +33,16 @@ namespace Tests
             Assert.True(terminal.CompareTo(null) > 0);
             Assert.Throws<ArgumentException>(() => terminal.CompareTo("1"));
             Assert.False(terminal.Equals("1"));
+        }
+
+        [Fact]
+        public void EqualTerminalsHashAlikeAndDescriptionIsTrimmed()
+        {
+            Hashtable table = new Hashtable();
+            table.Add(new TerminalDescriptor(1, "A", null), "first");
+            Assert.True(table.ContainsKey(new TerminalDescriptor(1, "B", null)));
+
+            Assert.Equal("d", new TerminalDescriptor(1, "a", " d ").Description);
         }
 
         [Fact]
