@@ -33,9 +33,7 @@ namespace Agilent.B1500.Instrumentation.Models.Generic.Primitives.ServiceInterfa
             try
             {
                 int result = x.Name.CompareTo(y.Name);
-                // The qualifier must implement IComparable, or the cast throws
-                // InvalidCastException, which is not caught here.
-                return (result == 0) ? ((IComparable)x.Qualifier).CompareTo(y.Qualifier) : result;
+                return (result == 0) ? x.Qualifier.CompareTo(y.Qualifier) : result;
             }
             catch (NullReferenceException) { throw new ArgumentNullException(); }
         }
