@@ -94,10 +94,9 @@ namespace Agilent.B1500.Instrumentation.Models.Generic.Primitives.ServiceInterfa
                 for (int i = 0; i < selection.Count; i++)
                     if (resource.Qualifier.Equals(selection[i]))
                     {
-                        int index = subset.IndexOf(resource);
                         // Several matching selection entries would otherwise add the same resource
                         // twice, and Add throws on a duplicate.
-                        if (index < 0) subset.Add(resource);
+                        if (subset.IndexOf(resource) < 0) subset.Add(resource);
                     }
 
             return subset;
